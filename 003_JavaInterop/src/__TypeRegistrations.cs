@@ -1,7 +1,5 @@
 using System;
 
-using Android.OS;
-
 using Java.Interop;
 
 namespace Java.Interop {

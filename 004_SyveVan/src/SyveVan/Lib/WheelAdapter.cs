@@ -4,30 +4,6 @@ namespace SyveVan.Lib
     using Android.Runtime;
     using Java.Interop;
 
-    /// <summary>
-    /// Binds this interface to the Java adapter type. Java adapters arrive as the invoker below,
-    /// and managed implementations are called back through the n_ methods.
-    /// </summary>
-    [global::Android.Runtime.Register("com/syvevan/wheel_picker/WheelAdapter", "", "SyveVan.Lib.IWheelAdapterInvoker")]
-    public interface IWheelAdapter : IJavaObject, IDisposable
-    {
-
-        [global::Android.Runtime.Register("getMaxIndex", "()I", "GetGetMaxIndexHandler:SyveVan.Lib.IWheelAdapterInvoker, NumberPicker")]
-        int MaxIndex { get; }
-
-        [global::Android.Runtime.Register("getMinIndex", "()I", "GetGetMinIndexHandler:SyveVan.Lib.IWheelAdapterInvoker, NumberPicker")]
-        int MinIndex { get; }
-
-        [global::Android.Runtime.Register("getTextWithMaximumLength", "()Ljava/lang/String;", "GetGetTextWithMaximumLengthHandler:SyveVan.Lib.IWheelAdapterInvoker, NumberPicker")]
-        string? TextWithMaximumLength { get; }
-
-        [global::Android.Runtime.Register("getPosition", "(Ljava/lang/String;)I", "GetGetPosition_Ljava_lang_String_Handler:SyveVan.Lib.IWheelAdapterInvoker, NumberPicker")]
-        int GetPosition(string? value);
-
-        [global::Android.Runtime.Register("getValue", "(I)Ljava/lang/String;", "GetGetValue_IHandler:SyveVan.Lib.IWheelAdapterInvoker, NumberPicker")]
-        string? GetValue(int position);
-    }
-
     [global::Android.Runtime.Register("com/syvevan/wheel_picker/WheelAdapter", DoNotGenerateAcw=true)]
     internal class IWheelAdapterInvoker : global::Java.Lang.Object, IWheelAdapter
     {
