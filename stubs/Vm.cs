@@ -274,6 +274,5 @@ namespace android.content {
 
 namespace android.view {
 	class View : java.lang.Object {
-		protected java.lang.Object? context;
 	}
 }

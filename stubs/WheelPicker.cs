@@ -21,13 +21,13 @@ namespace com.syvevan.wheel_picker {
 		java.lang.Object? adapter, listener;
 
 		[Java ("(Landroid/content/Context;)V", "<init>")]
-		void init (java.lang.Object? context) => this.context = context;
+		void init (java.lang.Object? context) {}
 
 		[Java ("(Landroid/content/Context;Landroid/util/AttributeSet;)V", "<init>")]
-		void init (java.lang.Object? context, java.lang.Object? attrs) => init (context);
+		void init (java.lang.Object? context, java.lang.Object? attrs) {}
 
 		[Java ("(Landroid/content/Context;Landroid/util/AttributeSet;I)V", "<init>")]
-		void init (java.lang.Object? context, java.lang.Object? attrs, int defStyleAttr) => init (context);
+		void init (java.lang.Object? context, java.lang.Object? attrs, int defStyleAttr) {}
 
 		// Without an adapter the wheel holds the numbers min..max; with one, its positions.
 		int First => adapter == null ? min : (int) adapter.Call ("getMinIndex", "()I")!;
