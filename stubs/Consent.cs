@@ -1,6 +1,7 @@
-// Plain stand-in for the consent SDK behind part 005 (com/explorestack/consent), its consent server
-// and its form screen: the zone comes from the device's region (the LANG setting), the status from
-// the person's answer, given through ConsentScreen.Answer as a tap on the form would give it.
+// Plain stand-in for the consent SDK behind Com.Explorestack.Consent (com/explorestack/consent),
+// its consent server and its form screen: the zone comes from the device's region (the LANG
+// setting), the status from the person's answer, given through ConsentScreen.Answer as a tap on the
+// form would give it.
 using System;
 using System.Linq;
 

@@ -1,6 +1,6 @@
-// Stand-in for the Java wheel picker library behind part 004 (com/syvevan/wheel_picker): the view
-// and its two interfaces, with the methods that the binding calls. Nothing is drawn: the wheel is
-// its positions, their texts and the selected one.
+// Stand-in for the Java wheel picker library behind NumberPicker (com/syvevan/wheel_picker): the
+// view and its two interfaces, with the methods that the binding calls. Nothing is drawn: the wheel
+// is its positions, their texts and the selected one.
 using System;
 using System.Linq;
 

@@ -11,7 +11,7 @@ namespace Com.Explorestack.Consent
     public interface IConsentInfoUpdateListener : IJavaObject, IDisposable
     {
 
-        [global::Android.Runtime.Register("onConsentInfoUpdated", "(Lcom/explorestack/consent/Consent;)V", "GetOnConsentInfoUpdated_Lcom_explorestack_consent_Consent_Handler:Com.Explorestack.Consent.IConsentInfoUpdateListenerInvoker, 005_ComExplorestackConsent")]
+        [global::Android.Runtime.Register("onConsentInfoUpdated", "(Lcom/explorestack/consent/Consent;)V", "GetOnConsentInfoUpdated_Lcom_explorestack_consent_Consent_Handler:Com.Explorestack.Consent.IConsentInfoUpdateListenerInvoker, Com.Explorestack.Consent")]
         void OnConsentInfoUpdated(global::Com.Explorestack.Consent.Consent consent);
     }
 

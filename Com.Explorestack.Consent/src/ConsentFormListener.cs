@@ -11,13 +11,13 @@ namespace Com.Explorestack.Consent
     public interface IConsentFormListener : IJavaObject, IDisposable
     {
 
-        [global::Android.Runtime.Register("onConsentFormLoaded", "()V", "GetOnConsentFormLoadedHandler:Com.Explorestack.Consent.IConsentFormListenerInvoker, 005_ComExplorestackConsent")]
+        [global::Android.Runtime.Register("onConsentFormLoaded", "()V", "GetOnConsentFormLoadedHandler:Com.Explorestack.Consent.IConsentFormListenerInvoker, Com.Explorestack.Consent")]
         void OnConsentFormLoaded();
 
-        [global::Android.Runtime.Register("onConsentFormOpened", "()V", "GetOnConsentFormOpenedHandler:Com.Explorestack.Consent.IConsentFormListenerInvoker, 005_ComExplorestackConsent")]
+        [global::Android.Runtime.Register("onConsentFormOpened", "()V", "GetOnConsentFormOpenedHandler:Com.Explorestack.Consent.IConsentFormListenerInvoker, Com.Explorestack.Consent")]
         void OnConsentFormOpened();
 
-        [global::Android.Runtime.Register("onConsentFormClosed", "(Lcom/explorestack/consent/Consent;)V", "GetOnConsentFormClosed_Lcom_explorestack_consent_Consent_Handler:Com.Explorestack.Consent.IConsentFormListenerInvoker, 005_ComExplorestackConsent")]
+        [global::Android.Runtime.Register("onConsentFormClosed", "(Lcom/explorestack/consent/Consent;)V", "GetOnConsentFormClosed_Lcom_explorestack_consent_Consent_Handler:Com.Explorestack.Consent.IConsentFormListenerInvoker, Com.Explorestack.Consent")]
         void OnConsentFormClosed(global::Com.Explorestack.Consent.Consent consent);
     }
 
