@@ -1,7 +1,5 @@
 using System;
 
-using Java.Interop;
-
 namespace Java.Interop {
 /// <summary>
 /// Maps Java enum classes from the bundled library's package to their managed bindings so the
